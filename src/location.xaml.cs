@@ -1,0 +1,197 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Threading;
+using System.IO;
+using Microsoft.WindowsAPICodePack.Dialogs;
+using System.Diagnostics;
+using System.Windows.Media;
+
+namespace Final_installer
+{
+    /// <summary>
+    /// Interaction logic for location.xaml
+    /// </summary>
+    public partial class location : Page
+    {
+
+        /// <summary>
+        /// Read once, when the location type is first used.
+        /// </summary>
+        public static MainWindow mainWindow = (MainWindow)Application.Current.MainWindow;
+        public static string filepath;
+        /// <summary>
+        /// Set by obra on a background thread and polled by loading when its video ends.
+        /// </summary>
+        public static bool done = false;
+
+
+        public location()
+        {
+            InitializeComponent();
+            string game_folder = "COTS.exe";
+            string d = "يرجى اختيار المجلد الذي يوجد فيه الملف " + game_folder + " في جهازك."
+                + Environment.NewLine +
+                "في حال استعمالك لستيم، ستجده لو فتحت اللعبة في المكتبة ثم اخترت " + Environment.NewLine +
+                "Browse Local Files من إعدادات اللعبة.";
+
+
+            loc_text.Text = d;
+        }
+
+
+
+        /////           Click Events
+
+        public static int con = 0;
+        public static bool not_location = false;
+
+        private void next_Click(object sender, RoutedEventArgs e)
+        {
+
+            // The placeholder text still showing means no folder was chosen. con is static and
+            // only grows, so only the first such press shows the prompt.
+            if (locdes.Text == "اختر مجلد اللعبة")
+            {
+                if (con == 0)
+                {
+                    MessageBox.Show("يرجى تحديد مكان اللعبة");
+                    con += 1;
+                    return;
+                }
+
+            }
+            if (not_location == true)
+            {
+                MessageBox.Show("لم تختر المجلد الصحيح");
+                return;
+            }
+
+            // obra runs on its own thread so the UI keeps drawing during extraction. obra touches
+            // only static fields, not page controls. A new Thread is a foreground thread, so the
+            // process stays alive until the copy ends.
+            mainWindow.ChangeView(new finish());
+            Thread g = new Thread(obra);
+            g.Start();
+            
+        }
+        private void back_Click(object sender, RoutedEventArgs e)
+        {
+            mainWindow.ChangeView(new worker());
+        }
+
+        private void location_Click(object sender, RoutedEventArgs e)
+        {
+            var fileDialog = new CommonOpenFileDialog();
+
+            fileDialog.Title = "اختر مجلد اللعبة";
+            fileDialog.IsFolderPicker = true;
+
+            CommonFileDialogResult result = fileDialog.ShowDialog();
+            string game_file = "COTS";
+
+            if (result == CommonFileDialogResult.Ok)
+            {
+                filepath = fileDialog.FileName; // File path
+
+                P.FlowDirection = FlowDirection.LeftToRight;
+                // Only the display is shortened; filepath keeps the full path. For example, a
+                // 90-character path shows its first 72 characters plus "...".
+                if (fileDialog.FileName.Length >= 72)
+                {
+                    locdes.Text = fileDialog.FileName.Substring(0, 72) + "...";
+                }
+                else
+                {
+                    locdes.Text = fileDialog.FileName;
+                }
+
+
+                // A folder is accepted only if it contains a subdirectory named COTS. Cancelling
+                // the dialog leaves the previous choice and flags unchanged.
+                if (!Directory.Exists(System.IO.Path.Combine(filepath, game_file)))
+                {
+                    not_location = true;
+                    not_found.Foreground = Brushes.Red;
+                    found.Foreground = Brushes.Transparent;
+                }
+                else
+                {
+                    not_location = false;
+                    found.Foreground = Brushes.Green;
+                    not_found.Foreground = Brushes.Transparent;
+                }
+            }
+
+        }
+
+        public static void obra()
+        {
+            // The steps must run in this order: unpack the archive, extract it, copy the result.
+            // done is set last so loading moves on only after the copy.
+            string archive = "localization.7z";
+            string extractpath = MainWindow.path;
+            MainWindow.extract("NorveNor", extractpath, "assets", archive);
+            MainWindow.extract_loc(extractpath, Path.Combine(extractpath, archive));
+            // Copy thing:
+            DirectoryInfo source = new DirectoryInfo(Path.Combine(extractpath, "localization"));
+            DirectoryInfo target = new DirectoryInfo(filepath);
+            CopyAll(source, target);
+            done = true;
+        }
+
+        public static void CopyAll(DirectoryInfo source, DirectoryInfo target)
+        {
+            // Windows paths ignore case, so both names are lowered before comparing. This avoids
+            // copying a folder onto itself.
+            if (source.FullName.ToLower() == target.FullName.ToLower())
+            {
+                return;
+            }
+            // If the target does not exist, nothing is copied. Subfolders are created below before
+            // recursing, so this check passes for them.
+            if (!Directory.Exists(target.FullName))
+            {
+                return;
+            }
+            foreach (FileInfo fi in source.GetFiles())
+            {
+                // Existing files in the game folder are overwritten.
+                fi.CopyTo(Path.Combine(target.ToString(), fi.Name), true);
+            }
+
+            // Copy each subdirectory using recursion.
+            foreach (DirectoryInfo diSourceSubDir in source.GetDirectories())
+            {
+                DirectoryInfo nextTargetSubDir =
+                    target.CreateSubdirectory(diSourceSubDir.Name);
+                CopyAll(diSourceSubDir, nextTargetSubDir);
+            }
+        }
+
+        private void kofi_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start("https://ko-fi.com/exampleteam");
+        }
+
+        private void dis_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start("https://discord.gg/EXAMPLE");
+        }
+
+        private void youtube_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start("https://www.youtube.com/channel/EXAMPLE_CHANNEL");
+        }
+
+        private void face_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start("https://www.facebook.com/exampleteam");
+        }
+
+        private void tw_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start("https://twitter.com/exampleteam");
+        }
+    }
+}
