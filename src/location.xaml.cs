@@ -50,16 +50,12 @@ namespace Final_installer
         {
 
             // The placeholder text still showing means no folder was chosen. con is static and
-            // only grows, so only the first such press shows the prompt.
+            // counts such presses; every one shows the prompt.
             if (locdes.Text == "اختر مجلد اللعبة")
             {
-                if (con == 0)
-                {
-                    MessageBox.Show("يرجى تحديد مكان اللعبة");
-                    con += 1;
-                    return;
-                }
-
+                MessageBox.Show("يرجى تحديد مكان اللعبة");
+                con += 1;
+                return;
             }
             if (not_location == true)
             {
@@ -70,7 +66,7 @@ namespace Final_installer
             // obra runs on its own thread so the UI keeps drawing during extraction. obra touches
             // only static fields, not page controls. A new Thread is a foreground thread, so the
             // process stays alive until the copy ends.
-            mainWindow.ChangeView(new finish());
+            mainWindow.ChangeView(new loading());
             Thread g = new Thread(obra);
             g.Start();
             
@@ -88,7 +84,7 @@ namespace Final_installer
             fileDialog.IsFolderPicker = true;
 
             CommonFileDialogResult result = fileDialog.ShowDialog();
-            string game_file = "COTS";
+            string game_file = "COTS.exe";
 
             if (result == CommonFileDialogResult.Ok)
             {
@@ -107,9 +103,9 @@ namespace Final_installer
                 }
 
 
-                // A folder is accepted only if it contains a subdirectory named COTS. Cancelling
-                // the dialog leaves the previous choice and flags unchanged.
-                if (!Directory.Exists(System.IO.Path.Combine(filepath, game_file)))
+                // A folder is accepted only if it contains the file COTS.exe. Cancelling the
+                // dialog leaves the previous choice and flags unchanged.
+                if (!File.Exists(System.IO.Path.Combine(filepath, game_file)))
                 {
                     not_location = true;
                     not_found.Foreground = Brushes.Red;

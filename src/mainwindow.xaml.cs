@@ -103,10 +103,10 @@ namespace Final_installer
         public static List<Key> aldw = new List<Key>() { Key.A, Key.L, Key.D, Key.W }; //List 1
         public static List<Key> konami_code = new List<Key>() {
         Key.Up,Key.Up,			Key.Down,			Key.Down,			Key.Left,			Key.Right,			Key.Left,			Key.Right,			Key.B,			Key.A }; //list 3
-        public static List<Key> darko = new List<Key>();//list 4
+        public static List<Key> darko = new List<Key>() { Key.D, Key.A, Key.R, Key.K, Key.O };//list 4
 
         public static List<Key> adam = new List<Key>() { Key.A, Key.D, Key.A, Key.M };
-        public static List<Key> neko = new List<Key>();
+        public static List<Key> neko = new List<Key>() { Key.N, Key.E, Key.K, Key.O };
         public static List<Key> mansour = new List<Key>() { Key.M, Key.A, Key.N, Key.S, Key.O, Key.U, Key.R };
         public static List<Key> kuchiki = new List<Key>() { Key.K, Key.U, Key.C, Key.H, Key.I, Key.K, Key.I };
         public static List<Key> asgore = new List<Key>() { Key.A, Key.S, Key.G, Key.O, Key.R, Key.E };
