@@ -10,7 +10,8 @@ static class Program
     [STAThread]
     static void Main(string[] args)
     {
-        var rom = new FileInfo(args[0]);
+        // The program passes the ROM path unquoted, so a path with spaces arrives in pieces.
+        var rom = new FileInfo(string.Join(" ", args));
         var window = new Form { Text = "Nestopia" };
         window.Controls.Add(new Label { Text = rom.Name + ": " + rom.Length + " bytes", Dock = DockStyle.Fill });
         Application.Run(window);
