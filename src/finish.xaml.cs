@@ -42,7 +42,7 @@ namespace Final_installer
             "https://catalog.example/Prince-Of-Persia",
             "https://catalog.example/ROKKO-CHAN",
             "https://catalog.example/Saiyuuki-World--Tenjoukai-no-Majin",
-            "0",
+            "https://catalog.example/",
             "https://catalog.example/Journey-to-Silius",
             "https://catalog.example/Sky-Blazer",
             "https://catalog.example/Super-Mario-Bros-",

@@ -1,8 +1,11 @@
+using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using Mono.Cecil;
+using Mono.Cecil.Cil;
 using SharpCompress.Archives;
 using Xunit;
 
@@ -54,6 +57,18 @@ namespace Final_installer.Tests
             {
                 Assert.Contains("loc/" + i + ".png", keys);
             }
+        }
+
+        [Fact]
+        public void Every_suggestion_link_is_a_web_address()
+        {
+            // The strings that finish's constructor stores into its links array, read from the IL.
+            using var module = ModuleDefinition.ReadModule(program.Location);
+            var links = module.GetType("Final_installer.finish").Methods.Single(method => method.IsConstructor && !method.IsStatic)
+                .Body.Instructions.Where(op => op.OpCode == OpCodes.Ldstr && op.Next.OpCode == OpCodes.Stelem_Ref)
+                .Select(op => (string)op.Operand).ToList();
+            Assert.Equal(50, links.Count);
+            Assert.All(links, link => Assert.True(Uri.TryCreate(link, UriKind.Absolute, out Uri uri) && uri.Scheme == "https", link));
         }
     }
 }
