@@ -21,7 +21,8 @@ namespace Final_installer
         public static MainWindow mainWindow = (MainWindow)Application.Current.MainWindow;
         public static string filepath;
         /// <summary>
-        /// Set by obra on a background thread and polled by loading when its video ends.
+        /// Cleared by next, set by obra on a background thread and polled by loading when its
+        /// video ends.
         /// </summary>
         public static bool done = false;
 
@@ -63,6 +64,8 @@ namespace Final_installer
                 return;
             }
 
+            // An earlier copy may have left done set; loading must wait for this one.
+            done = false;
             // obra runs on its own thread so the UI keeps drawing during extraction. obra touches
             // only static fields, not page controls. A new Thread is a foreground thread, so the
             // process stays alive until the copy ends.
