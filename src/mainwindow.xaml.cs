@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Threading;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 
 
@@ -50,6 +51,7 @@ namespace Final_installer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        [MethodImpl(MethodImplOptions.Synchronized)] // waits for a game thread that is still extracting into the temp folder
         private void Window_Closed(object sender, EventArgs e)
         {
 
@@ -311,6 +313,9 @@ namespace Final_installer
             }
         }
 
+        // Synchronized: one game thread at a time, so a second one never finds the emulator
+        // archive before the emulator is extracted, nor writes the same file at once.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Darko()
         {
             // The emulator archive stays in the temp folder after extraction, so its presence
@@ -344,6 +349,7 @@ namespace Final_installer
             }
 
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Neko()
         {
             if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
@@ -368,6 +374,7 @@ namespace Final_installer
 
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Mansour()
         {
             if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
@@ -394,6 +401,7 @@ namespace Final_installer
 
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Adam()
         {
             if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
@@ -417,6 +425,7 @@ namespace Final_installer
             }
 
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Kuchiki()
         {
             if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
@@ -440,6 +449,7 @@ namespace Final_installer
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Asgore()
         {
             if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
