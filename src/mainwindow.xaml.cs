@@ -28,7 +28,7 @@ namespace Final_installer
             InitializeComponent();
             // Pages reach this window through Application.Current.MainWindow and cast it to
             // MainWindow to call ChangeView, so it is set here right after initialization.
-            Application.Current.MainWindow = (Window)this;
+            Application.Current.MainWindow = this;
             Loaded += OnMainWindowLoaded;//we dont want our program to open all at one just yet we want to wait for it to load then play the first view
             // The path is static so every handler and worker thread uses the same per-run folder
             // that Window_Closed deletes.
@@ -132,7 +132,7 @@ namespace Final_installer
                     // already in the temp folder.
                     if (File.Exists(Path.Combine(path, xui)))
                     {
-                        Uri fileUri = (new Uri(Path.Combine(path, xui)));
+                        Uri fileUri = new Uri(Path.Combine(path, xui));
 
                         // The player is paused before its Source changes, then started on the new
                         // file. Play and Pause only take effect because the player uses
@@ -145,7 +145,7 @@ namespace Final_installer
                     {
                         extract("Final_installer", path, "assets", xui);
 
-                        Uri fileUri = (new Uri(Path.Combine(path, xui)));
+                        Uri fileUri = new Uri(Path.Combine(path, xui));
 
                         Media_Player.Pause();
                         Media_Player.Source = fileUri;
@@ -175,7 +175,7 @@ namespace Final_installer
 
                     if (File.Exists(Path.Combine(path, xui)))
                     {
-                        Uri fileUri = (new Uri(Path.Combine(path, xui)));
+                        Uri fileUri = new Uri(Path.Combine(path, xui));
 
                         Media_Player.Pause();
                         Media_Player.Source = fileUri;
@@ -185,7 +185,7 @@ namespace Final_installer
                     {
                         extract("Final_installer", path, "assets", xui);
 
-                        Uri fileUri = (new Uri(Path.Combine(path, xui)));
+                        Uri fileUri = new Uri(Path.Combine(path, xui));
 
                         Media_Player.Pause();
                         Media_Player.Source = fileUri;
@@ -205,7 +205,7 @@ namespace Final_installer
                 }
                 else if (user_input.SequenceEqual(next))//skipping to the finish page
                 {
-                    ((MainWindow)System.Windows.Application.Current.MainWindow).ChangeView(new finish());
+                    ChangeView(new finish());
                     user_input.Clear();
                     Thread workerThread2 = new Thread(Darko);//here we instantly create a new thread to start the nes game
                     workerThread2.Start();
@@ -320,7 +320,7 @@ namespace Final_installer
         {
             // The emulator archive stays in the temp folder after extraction, so its presence
             // marks that the emulator folder already exists and only the game needs extracting.
-            if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
+            if (File.Exists(Path.Combine(path, "nestopia.7z")))//if the emulator archive is already in our temporary folder, only the game is needed
             {
                 extract("Final_installer", path, "zelda", "Legend_of_Zelda.7z");
                 extract_loc(path, Path.Combine(path, "Legend_of_Zelda.7z"));
@@ -352,7 +352,7 @@ namespace Final_installer
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void Neko()
         {
-            if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
+            if (File.Exists(Path.Combine(path, "nestopia.7z")))//if the emulator archive is already in our temporary folder, only the game is needed
             {
                 extract("Final_installer", path, "zelda", "Zelda_2_The_Adventure_of_Link.7z");
                 extract_loc(path, Path.Combine(path, "Zelda_2_The_Adventure_of_Link.7z"));
@@ -377,7 +377,7 @@ namespace Final_installer
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void Mansour()
         {
-            if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
+            if (File.Exists(Path.Combine(path, "nestopia.7z")))//if the emulator archive is already in our temporary folder, only the game is needed
             {
                 extract("Final_installer", path, "mario", "Super_Mario_Bros.7z");
                 extract_loc(path, Path.Combine(path, "Super_Mario_Bros.7z"));
@@ -404,7 +404,7 @@ namespace Final_installer
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void Adam()
         {
-            if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
+            if (File.Exists(Path.Combine(path, "nestopia.7z")))//if the emulator archive is already in our temporary folder, only the game is needed
             {
                 extract("Final_installer", path, "mario", "Super_Mario_Bros2.7z");
                 extract_loc(path, Path.Combine(path, "Super_Mario_Bros2.7z"));
@@ -428,7 +428,7 @@ namespace Final_installer
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void Kuchiki()
         {
-            if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
+            if (File.Exists(Path.Combine(path, "nestopia.7z")))//if the emulator archive is already in our temporary folder, only the game is needed
             {
                 extract("Final_installer", path, "mario", "Super_Mario_Bros3.7z");
                 extract_loc(path, Path.Combine(path, "Super_Mario_Bros3.7z"));
@@ -452,7 +452,7 @@ namespace Final_installer
         [MethodImpl(MethodImplOptions.Synchronized)]
         public void Asgore()
         {
-            if (File.Exists((Path.Combine(path, "nestopia.7z"))))//if the emulator archive is already in our temporary folder, only the game is needed
+            if (File.Exists(Path.Combine(path, "nestopia.7z")))//if the emulator archive is already in our temporary folder, only the game is needed
             {
                 extract("Final_installer", path, "mario", "Super_Mario_World.7z");
                 extract_loc(path, Path.Combine(path, "Super_Mario_World.7z"));
