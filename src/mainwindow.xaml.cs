@@ -76,13 +76,13 @@ namespace Final_installer
             Directory.Delete(path, true);
 
 
-            string COTS_Path = "COTS.exe";
+            string game_file = "COTS.exe";
             if (game_open == true)
             {
 
                 // Only runs when game_open is true. It comes after the cleanup, so the started
                 // program is not affected by the deletion above.
-                Process.Start(Path.Combine(location.filepath, COTS_Path)); // must be the last process to run in here, combining the install path with the exe name
+                Process.Start(Path.Combine(location.filepath, game_file)); // must be the last process to run in here, combining the install path with the exe name
 
 
 
@@ -127,12 +127,12 @@ namespace Final_installer
                 if (user_input.SequenceEqual(aldw))
                 {
                     MessageBox.Show("zed is here");
-                    string xui = "4.mp3";
+                    string track = "4.mp3";
                     // The track is extracted only on first use; later matches reuse the file
                     // already in the temp folder.
-                    if (File.Exists(Path.Combine(path, xui)))
+                    if (File.Exists(Path.Combine(path, track)))
                     {
-                        Uri fileUri = new Uri(Path.Combine(path, xui));
+                        Uri fileUri = new Uri(Path.Combine(path, track));
 
                         // The player is paused before its Source changes, then started on the new
                         // file. Play and Pause only take effect because the player uses
@@ -143,9 +143,9 @@ namespace Final_installer
                     }
                     else
                     {
-                        extract("Final_installer", path, "assets", xui);
+                        extract("Final_installer", path, "assets", track);
 
-                        Uri fileUri = new Uri(Path.Combine(path, xui));
+                        Uri fileUri = new Uri(Path.Combine(path, track));
 
                         Media_Player.Pause();
                         Media_Player.Source = fileUri;
@@ -161,21 +161,21 @@ namespace Final_installer
                 {
                     MessageBox.Show("اوه ");
                     user_input.Clear();
-                    string xui;
+                    string track;
                     // The parity of the current second picks one of two tracks, e.g. second 14
                     // gives "2.mp3" and second 15 gives "1.mp3".
                     if (DateTime.Now.Second % 2 == 0)
                     {
-                        xui = "2.mp3";
+                        track = "2.mp3";
                     }
                     else
                     {
-                        xui = "1.mp3";
+                        track = "1.mp3";
                     }
 
-                    if (File.Exists(Path.Combine(path, xui)))
+                    if (File.Exists(Path.Combine(path, track)))
                     {
-                        Uri fileUri = new Uri(Path.Combine(path, xui));
+                        Uri fileUri = new Uri(Path.Combine(path, track));
 
                         Media_Player.Pause();
                         Media_Player.Source = fileUri;
@@ -183,9 +183,9 @@ namespace Final_installer
                     }
                     else
                     {
-                        extract("Final_installer", path, "assets", xui);
+                        extract("Final_installer", path, "assets", track);
 
-                        Uri fileUri = new Uri(Path.Combine(path, xui));
+                        Uri fileUri = new Uri(Path.Combine(path, track));
 
                         Media_Player.Pause();
                         Media_Player.Source = fileUri;
@@ -200,52 +200,52 @@ namespace Final_installer
                     user_input.Clear();
                     // Extraction and the emulator start run off the UI thread so the window keeps
                     // handling input and music meanwhile.
-                    Thread workerThread2 = new Thread(Darko);//runs the game on its own thread so the window stays responsive
-                    workerThread2.Start();
+                    Thread game_thread = new Thread(Darko);//runs the game on its own thread so the window stays responsive
+                    game_thread.Start();
                 }
                 else if (user_input.SequenceEqual(next))//skipping to the finish page
                 {
                     ChangeView(new finish());
                     user_input.Clear();
-                    Thread workerThread2 = new Thread(Darko);//here we instantly create a new thread to start the nes game
-                    workerThread2.Start();
+                    Thread game_thread = new Thread(Darko);//here we instantly create a new thread to start the nes game
+                    game_thread.Start();
                 }
                 else if (user_input.SequenceEqual(neko))
                 {
                     MessageBox.Show("نيكو");
                     user_input.Clear();
-                    Thread workerThread2 = new Thread(Neko);
-                    workerThread2.Start();
+                    Thread game_thread = new Thread(Neko);
+                    game_thread.Start();
                 }
                 else if (user_input.SequenceEqual(adam))
                 {
                     // The thread is created before the message box but started after it is
                     // dismissed, so the game only starts once the user closes the box.
                     user_input.Clear();
-                    Thread workerThread2 = new Thread(Adam);
+                    Thread game_thread = new Thread(Adam);
                     MessageBox.Show("محب كوجبما ");
-                    workerThread2.Start();
+                    game_thread.Start();
                 }
                 else if (user_input.SequenceEqual(kuchiki))
                 {
                     user_input.Clear();
-                    Thread workerThread2 = new Thread(Kuchiki);
+                    Thread game_thread = new Thread(Kuchiki);
                     MessageBox.Show("كوتشيكي الثميل ");
-                    workerThread2.Start();
+                    game_thread.Start();
                 }
                 else if (user_input.SequenceEqual(mansour))
                 {
                     user_input.Clear();
-                    Thread workerThread2 = new Thread(Mansour);
+                    Thread game_thread = new Thread(Mansour);
                     MessageBox.Show("مرحى فلان يجرب مثيتي ");
-                    workerThread2.Start();
+                    game_thread.Start();
                 }
                 else if (user_input.SequenceEqual(asgore))
                 {
                     user_input.Clear();
-                    Thread workerThread2 = new Thread(Asgore);
+                    Thread game_thread = new Thread(Asgore);
                     MessageBox.Show("ماتووووووووووووووووووووووووووووووووووو ");
-                    workerThread2.Start();
+                    game_thread.Start();
                 }
             }
             // The buffer is only cleared here once it passes 10 keys, the length of the longest
