@@ -21,7 +21,7 @@ namespace Final_installer
         public static MainWindow mainWindow = (MainWindow)Application.Current.MainWindow;
         public static string filepath;
         /// <summary>
-        /// Cleared by next, set by obra on a background thread and polled by loading when its
+        /// Cleared by next, set by install on a background thread and polled by loading when its
         /// video ends.
         /// </summary>
         public static bool done = false;
@@ -30,32 +30,32 @@ namespace Final_installer
         public location()
         {
             InitializeComponent();
-            string game_folder = "COTS.exe";
-            string d = "يرجى اختيار المجلد الذي يوجد فيه الملف " + game_folder + " في جهازك."
+            string game_file = "COTS.exe";
+            string prompt = "يرجى اختيار المجلد الذي يوجد فيه الملف " + game_file + " في جهازك."
                 + Environment.NewLine +
                 "في حال استعمالك لستيم، ستجده لو فتحت اللعبة في المكتبة ثم اخترت " + Environment.NewLine +
                 "Browse Local Files من إعدادات اللعبة.";
 
 
-            loc_text.Text = d;
+            loc_text.Text = prompt;
         }
 
 
 
         /////           Click Events
 
-        public static int con = 0;
+        public static int no_folder_presses = 0;
         public static bool not_location = false;
 
         private void next_Click(object sender, RoutedEventArgs e)
         {
 
-            // The placeholder text still showing means no folder was chosen. con is static and
-            // counts such presses; every one shows the prompt.
+            // The placeholder text still showing means no folder was chosen. no_folder_presses is
+            // static and counts such presses; every one shows the prompt.
             if (locdes.Text == "اختر مجلد اللعبة")
             {
                 MessageBox.Show("يرجى تحديد مكان اللعبة");
-                con += 1;
+                no_folder_presses += 1;
                 return;
             }
             if (not_location == true)
@@ -66,12 +66,12 @@ namespace Final_installer
 
             // An earlier copy may have left done set; loading must wait for this one.
             done = false;
-            // obra runs on its own thread so the UI keeps drawing during extraction. obra touches
-            // only static fields, not page controls. A new Thread is a foreground thread, so the
+            // install runs on its own thread so the UI keeps drawing during extraction. install
+            // touches only static fields, not page controls. A new Thread is a foreground thread, so the
             // process stays alive until the copy ends.
             mainWindow.ChangeView(new loading());
-            Thread g = new Thread(obra);
-            g.Start();
+            Thread copy_thread = new Thread(install);
+            copy_thread.Start();
             
         }
         private void back_Click(object sender, RoutedEventArgs e)
@@ -124,7 +124,7 @@ namespace Final_installer
 
         }
 
-        public static void obra()
+        public static void install()
         {
             // The steps must run in this order: unpack the archive, extract it, copy the result.
             // done is set last so loading moves on only after the copy.
