@@ -17,8 +17,7 @@ namespace Final_installer
             // The video must be unpacked into MainWindow.path before the Uri is built, because the
             // MediaElement plays it from that file.
             MainWindow.extract("Final_installer", MainWindow.path, "", "8.mp4");
-            Uri trin = new Uri(Path.Combine(MainWindow.path, "8.mp4"));
-            test.Source = trin;
+            test.Source = new Uri(Path.Combine(MainWindow.path, "8.mp4"));
             test.Play();
         }
         /// <summary>
