@@ -89,11 +89,11 @@ namespace Final_installer
             // Next's upper bound is exclusive. Next(1, 26) gives 1..25 and Next(26, 51) gives
             // 26..50, so each button draws from its own half of links and the two buttons never
             // show the same game.
-            Random g = new Random();
+            Random random = new Random();
             pre1 = sug1ph;
             pre2 = sug2ph;
-            sug1ph = g.Next(1, 26);
-            sug2ph = g.Next(26, 51);
+            sug1ph = random.Next(1, 26);
+            sug2ph = random.Next(26, 51);
             InitializeComponent();
 
             //  1st suggested game button
@@ -153,11 +153,11 @@ namespace Final_installer
         /// </summary>
         private void kaman_Click(object sender, RoutedEventArgs e)
         {
-            Random g = new Random();
+            Random random = new Random();
             pre1 = sug1ph;
             pre2 = sug2ph;
-            sug1ph = g.Next(1, 26);
-            sug2ph = g.Next(26, 51);
+            sug1ph = random.Next(1, 26);
+            sug2ph = random.Next(26, 51);
             // Redraws until the pick differs from the previous one, so every click changes each
             // button. Each range has 25 values, so a repeat happens with a chance of 1 in 25 per
             // draw.
@@ -165,14 +165,14 @@ namespace Final_installer
             {
                 while (pre1 == sug1ph)
                 {
-                    sug1ph = g.Next(1, 26);
+                    sug1ph = random.Next(1, 26);
                 }
             }
             if (pre2 == sug2ph)
             {
                 while (pre2 == sug2ph)
                 {
-                    sug2ph = g.Next(26, 51);
+                    sug2ph = random.Next(26, 51);
                 }
             }
             Stream ms1 =
