@@ -30,7 +30,7 @@ namespace Final_installer
         {
             ((MainWindow)System.Windows.Application.Current.MainWindow).ChangeView(new terms());
         }
-        public static void background_buttom(string path, System.Windows.Controls.Button button)
+        public static void background_button(string path, System.Windows.Controls.Button button)
         {
             // The path must be a relative URI to a resource compiled into the application.
             var img = System.Windows.Media.Imaging.BitmapFrame.Create(System.Windows.Application.GetResourceStream(new Uri(path, UriKind.Relative)).Stream);
