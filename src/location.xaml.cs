@@ -67,8 +67,8 @@ namespace Final_installer
             // An earlier copy may have left done set; loading must wait for this one.
             done = false;
             // install runs on its own thread so the UI keeps drawing during extraction. install
-            // touches only static fields, not page controls. A new Thread is a foreground thread, so the
-            // process stays alive until the copy ends.
+            // touches only static fields, not page controls. A new Thread is a foreground thread,
+            // so the process stays alive until the copy ends.
             mainWindow.ChangeView(new loading());
             Thread copy_thread = new Thread(install);
             copy_thread.Start();
